@@ -108,8 +108,13 @@ public static unsafe partial class IL2CPP
 			*(int*)field = HeaderSize + (int)Marshal.OffsetOf<TData>(dataName);
 			klass.Fields.Add(nativeName, field);
 		}
-		Classes.Add(assemblyName + "/" + namespaceName + "." + className, klass);
+		Classes.Add(ClassKey(assemblyName, namespaceName, className), klass);
 		return klass;
+	}
+
+	private static string ClassKey(string assemblyName, string namespaceName, string className)
+	{
+		return assemblyName + "/" + namespaceName + "." + className;
 	}
 
 	private static NativeClass Class(IntPtr klass)
@@ -155,7 +160,7 @@ public static unsafe partial class IL2CPP
 
 	public static IntPtr GetIl2CppClass(string assemblyName, string namespaceName, string className)
 	{
-		return Classes.TryGetValue(assemblyName + "/" + namespaceName + "." + className, out NativeClass klass) ? klass.Pointer : IntPtr.Zero;
+		return Classes.TryGetValue(ClassKey(assemblyName, namespaceName, className), out NativeClass klass) ? klass.Pointer : IntPtr.Zero;
 	}
 
 	/// <summary>
