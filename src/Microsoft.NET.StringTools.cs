@@ -1,7 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.Runtime;
 
 namespace Il2CppMicrosoft.NET.StringTools;
@@ -42,7 +41,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__inlineSpan));
+			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__inlineSpan));
 			// The field lives inline in the native value, so it is boxed from its address; the
 			// returned wrapper holds a boxed copy, not a view of this instance.
 			return new Il2CppSystem.ReadOnlySpan<char>(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.ReadOnlySpan<char>>.NativeClassPtr, ptr));
@@ -53,14 +52,14 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__inlineSpanString));
+			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__inlineSpanString));
 			// The field holds a pointer to a native string, which is converted to a managed copy
 			// on every read; setting the returned string does not change the field.
 			return IL2CPP.Il2CppStringToManaged(*(nint*)ptr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// A reference field written into a native object must go through the write barrier so
 			// the native garbage collector sees the new reference; a plain store could let the
 			// string be collected while still referenced.
@@ -72,7 +71,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__spans));
+			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__spans));
 			IntPtr intPtr = *(nint*)ptr;
 			object result;
 			// A zero pointer means the native list field is unset, so null is returned instead of
@@ -90,7 +89,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Same write-barrier rule as the string field; a null list is stored as a zero
 			// pointer.
 			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)(((byte*)intPtr) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__spans)), IL2CPP.Il2CppObjectBaseToPtr(value));
@@ -101,12 +100,12 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	{
 		get
 		{
-			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Length_k__BackingField));
+			IntPtr ptr = (IntPtr)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Length_k__BackingField));
 			return *(int*)ptr;
 		}
 		set
 		{
-			*(int*)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Length_k__BackingField)) = value;
+			*(int*)(((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this)) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Length_k__BackingField)) = value;
 		}
 	}
 
@@ -115,12 +114,12 @@ public sealed class InternableString : Il2CppSystem.ValueType
 		[CallerCount(0)]
 		get
 		{
-			IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exc = default(IntPtr);
 			void** param = null;
 			// Instance methods of a value type take the unboxed data pointer as the target, not
 			// the boxed object pointer.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Length_Public_get_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), param, ref exc);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Length_Public_get_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), param, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// The native invoke returns value types boxed, so the int is read from the unboxed
 			// payload.
@@ -135,8 +134,8 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	{
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
-		*(nint*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)span));
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_ReadOnlySpan_1_Char_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref exc);
+		*(nint*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(span));
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_ReadOnlySpan_1_Char_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -148,7 +147,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.ManagedStringToIl2Cpp(str);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -195,11 +194,11 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 935153, RefRangeEnd = 935155, XrefRangeStart = 935116, XrefRangeEnd = 935153, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe bool Equals(string other)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.ManagedStringToIl2Cpp(other);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Boolean_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Equals_Public_Boolean_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The boxed bool is read as a single byte; any nonzero value counts as true.
 		return *(byte*)IL2CPP.il2cpp_object_unbox(intPtr) != 0;
@@ -213,10 +212,10 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 935217, RefRangeEnd = 935218, XrefRangeStart = 935155, XrefRangeEnd = 935217, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe string ExpensiveConvertToString()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
 		void** param = null;
-		IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ExpensiveConvertToString_Public_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), param, ref exc);
+		IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ExpensiveConvertToString_Public_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), param, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return IL2CPP.Il2CppStringToManaged(ptr);
 	}
@@ -229,11 +228,11 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 935240, RefRangeEnd = 935241, XrefRangeStart = 935218, XrefRangeEnd = 935240, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe bool ReferenceEquals(string str)
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.ManagedStringToIl2Cpp(str);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ReferenceEquals_Public_Boolean_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), (void**)ptr, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ReferenceEquals_Public_Boolean_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return *(byte*)IL2CPP.il2cpp_object_unbox(intPtr) != 0;
 	}
@@ -242,10 +241,10 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 935241, XrefRangeEnd = 935247, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public override unsafe string ToString()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
 		void** param = null;
-		IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), param, ref exc);
+		IntPtr ptr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_ToString_Public_Virtual_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), param, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return IL2CPP.Il2CppStringToManaged(ptr);
 	}
@@ -257,10 +256,10 @@ public sealed class InternableString : Il2CppSystem.ValueType
 	[CachedScanResults(RefRangeStart = 935276, RefRangeEnd = 935277, XrefRangeStart = 935247, XrefRangeEnd = 935276, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public override unsafe int GetHashCode()
 	{
-		IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this);
+		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
 		void** param = null;
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)this)), param, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetHashCode_Public_Virtual_Int32_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), param, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native int result is boxed and read from its payload, as with Length.
 		return *(int*)IL2CPP.il2cpp_object_unbox(intPtr);
@@ -301,7 +300,7 @@ public abstract class Strings : Il2CppSystem.Object
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.ManagedStringToIl2Cpp(str);
 		// Static native methods are invoked with a zero target pointer.
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WeakIntern_Public_Static_String_String_0, IntPtr.Zero, (void**)ptr, ref exc);
+		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WeakIntern_Public_Static_String_String_0, IntPtr.Zero, ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		return IL2CPP.Il2CppStringToManaged(ptr2);
 	}
@@ -316,8 +315,8 @@ public abstract class Strings : Il2CppSystem.Object
 	{
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
-		*(nint*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase)str));
-		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WeakIntern_Public_Static_String_ReadOnlySpan_1_Char_0, IntPtr.Zero, (void**)ptr, ref exc);
+		*(nint*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(str));
+		IntPtr ptr2 = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WeakIntern_Public_Static_String_ReadOnlySpan_1_Char_0, IntPtr.Zero, ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Like the string overload, the shared native string is returned as a new managed copy.
 		return IL2CPP.Il2CppStringToManaged(ptr2);
