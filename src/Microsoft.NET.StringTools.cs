@@ -135,7 +135,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(span));
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_ReadOnlySpan_1_Char_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_ReadOnlySpan_1_Char_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
@@ -147,7 +147,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(nint*)ptr = IL2CPP.ManagedStringToIl2Cpp(str);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Internal_Void_String_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
