@@ -76,7 +76,7 @@ public sealed class InternableString : Il2CppSystem.ValueType
 			object result;
 			// A zero pointer means the native list field is unset, so null is returned instead of
 			// asking the object pool for a wrapper.
-			if (!(intPtr == (nint)0))
+			if (intPtr != IntPtr.Zero)
 			{
 				Il2CppSystem.Collections.Generic.List<Il2CppSystem.ReadOnlyMemory<char>> obj = Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.List<Il2CppSystem.ReadOnlyMemory<char>>>(intPtr);
 				result = obj;
